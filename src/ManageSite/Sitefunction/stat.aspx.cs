@@ -47,7 +47,6 @@ public partial class ManageSite_Sitefunction_stat : System.Web.UI.Page
             foreach (DataRow row in drr)
             {
                 DataTable dt1 = bll.GetNodeList(DataConverter.CLng(row[0]));
-                sb.Append(row[0]);
                 StringHelper.AppendString(sb, row[0] + "");
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {

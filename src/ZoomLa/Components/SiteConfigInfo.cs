@@ -1,0 +1,7 @@
+namespace ZoomLa.Components
+{
+    public class SiteConfigInfo
+    {
+        public SiteOptionInfo SiteOption { get; set; }
+    }
+}
