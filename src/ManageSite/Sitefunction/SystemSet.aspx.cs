@@ -15,9 +15,6 @@ public partial class ManageSite_Sitefunction_SystemSet : System.Web.UI.Page
     protected TextBox GetDownTime;
     protected Button EBtnSubmit;
     protected HtmlForm form1;
-    public ManageSite_Sitefunction_SystemSet()
-    {
-    }
     protected void Page_Load(object sender, EventArgs e)
     {
         B_Admin badmin = new B_Admin();
