@@ -57,8 +57,7 @@ public partial class ManageSite_Sitefunction_stat : System.Web.UI.Page
         string str = sb.ToString();
         if (!string.IsNullOrEmpty(str))
         {
-            DataTable dt2 = new DataTable();
-            dt2 = dt.Clone();
+            DataTable dt2 = dt.Clone();
             DataRow[] drr2 = dt.Select(" NodeID not in (" + str + ") ");
             if (drr2.Length > 0)
             {
@@ -155,11 +154,10 @@ public partial class ManageSite_Sitefunction_stat : System.Web.UI.Page
         ToTime = toDate.ToString("yyyy-MM-dd");
         int Nodeid = ZoomLa.Common.DataConverter.CLng(id);
         DataTable dt = cll.GetNodeAri(Nodeid);
-        DataTable dt2 = new DataTable();
+        DataTable dt2;
         switch (type)
         {
             case 1:
-                dt2 = cll.GetNodeAri(Nodeid);
                 return dt.Rows.Count;
             case 2:
                 if ((dt2 =  cll.GetCommonModel(" * ", " NodeID=" + Nodeid + " and  datediff(dd,CreateTime,'" + FromTime + "')<=0 and datediff(dd,CreateTime,'" + ToTime + "')>=0", "")) != null && dt2.Rows.Count > 0)
